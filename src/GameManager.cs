@@ -395,7 +395,6 @@ public class GameManager : MonoBehaviour
         ChallengeGUIEnd.GetComponent<ChallengeEndPanel>().setResult(_isWinChallenge);
         LeanTween.moveY(ChallengeGUIEnd.GetComponent<Image>().rectTransform, 200, .5f).setEase(LeanTweenType.easeSpring);
         LeanTween.moveY(ChallengeGUIEnd.GetComponent<Image>().rectTransform, 0, 1f).setEase(LeanTweenType.easeSpring).setDelay(.5f);
-        _showGameAds();
     }
 
     //show ads in Game
