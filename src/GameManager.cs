@@ -369,7 +369,7 @@ public class GameManager : MonoBehaviour
             txtScoreLabel.gameObject.SetActive(true);
             txtScoreEnd.gameObject.SetActive(true);
 
-            txtScoreEnd.text =  "$ " + _currentDollar.ToString("### ###");
+            txtScoreEnd.text =  "$ " + _currentDollar.ToString("### ##0");
 
             LeanTween.moveY(txtEndGameStatus.GetComponent<Text>().rectTransform, 300 , .1f).setEase(LeanTweenType.easeInQuad);
             LeanTween.moveY(txtEndGameStatus.GetComponent<Text>().rectTransform, 60 , 1f).setEase(LeanTweenType.easeInQuad).setDelay(.1f);
@@ -389,8 +389,9 @@ public class GameManager : MonoBehaviour
 
         if (_isWinChallenge)
         {
-            // A won challenge unlocks the level after the current one.
-            Config.maxLevel = Config.getCurrentLevel() + 1;
+            // A won challenge unlocks the level after the current one; a higher level already open stays open.
+            if (Config.getCurrentLevel() + 1 > Config.maxLevel)
+                Config.maxLevel = Config.getCurrentLevel() + 1;
         }
         ChallengeGUIEnd.GetComponent<ChallengeEndPanel>().setResult(_isWinChallenge);
         LeanTween.moveY(ChallengeGUIEnd.GetComponent<Image>().rectTransform, 200, .5f).setEase(LeanTweenType.easeSpring);

@@ -43,7 +43,7 @@ public class LangRu 	:  LangStore
 		words.Add ("buy_any_to_remove_ads","(*) Купите любой набор рубинов и ОТКЛЮЧИТЕ РЕКЛАМУ!");
 		words.Add ("welcome_to_our_free_place","Добро пожаловать в МИР СВОБОДЫ!");
 		words.Add ("watch_video","Посмотреть видео");
-		words.Add ("5_rubies","55 рубинов");
+		words.Add ("5_rubies","5 рубинов");
 		words.Add ("try_again", "Попробовать еще раз");
 		words.Add ("paused", "ПАУЗА");
 		words.Add ("your_score", "Ваш результат");

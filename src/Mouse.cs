@@ -31,8 +31,8 @@ public class Mouse : Rod
         if (_isCatched){
             return;
         }
-        // Patrols between firstX - radius and firstX + radius, turning at each edge.
-        if(transform.position.x <= firstX - radius || transform.position.x >= firstX + radius){
+        // Patrols between firstX - radius and firstX + radius, turning once it passes an edge.
+        if(transform.position.x < firstX - radius || transform.position.x > firstX + radius){
             flipFace();
             //repair position for over go
             if (transform.position.x <= firstX - radius) {

@@ -382,6 +382,14 @@ public class GameTests
         Assert.Equal(2, Config.maxLevel);
         Assert.Equal(1, Config.getNumOfPlay());
         Assert.Equal(new[] { "ad shown" }, AdsManager.calls);
+
+        // A win on a lower level keeps the higher level that is open.
+        Config.maxLevel = 3;
+        Config.addRuby(10);
+        Program.Start(true);
+        Run("_initGame", "collectAllDiamond", "wait 46");
+        Assert.Equal("LEVEL CLEARED!", Text("txtChallengeResult"));
+        Assert.Equal(3, Config.maxLevel);
     }
 
     [Fact]
