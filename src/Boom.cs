@@ -16,7 +16,6 @@ public class Boom : Rod
 
         foreach (RaycastHit2D h in hits) {
             if (h.transform.tag == "boom") {
-                h.transform.tag = "gold";
                 h.transform.GetComponent<Boom>().Bang(h.point);
             } else if (h.transform.tag == "gold" || h.transform.tag == "mousediamond"
                 || h.transform.tag == "diamond" || h.transform.tag == "rock" || h.transform.tag == "mouse") {
