@@ -168,7 +168,7 @@ public class GameManager : MonoBehaviour
                 if (Config.isItemBoostRock) {
                     // Rock boost doubles the payout, e.g. 3 rocks worth 20 each give 60, boosted
                     // 120.
-                    earnedDollar = (int) (earnedDollar * 2); 
+                    earnedDollar = earnedDollar * 2; 
                 }
                 addDollar(earnedDollar);
                 // Destroy takes effect at frame end, so an immediate check would still count the
@@ -321,14 +321,14 @@ public class GameManager : MonoBehaviour
         txtTargetGUIGoal.gameObject.SetActive(true);
 
         // Snap off-screen first, slide in after 0.1 s, slide back out at 2.1 s.
-        LeanTween.moveY(targetGUILevel.GetComponent<Text>().rectTransform,300, .1f).setEase(LeanTweenType.easeInQuad);
-        LeanTween.moveY(targetGUILevel.GetComponent<Text>().rectTransform,59, 1f).setEase(LeanTweenType.easeInQuad).setDelay(0.1f);
-        LeanTween.moveY(targetGUILevel.GetComponent<Text>().rectTransform, 300 , 1f).setEase(LeanTweenType.easeInQuad).setDelay(2.1f);
+        LeanTween.moveY(targetGUILevel.rectTransform,300, .1f).setEase(LeanTweenType.easeInQuad);
+        LeanTween.moveY(targetGUILevel.rectTransform,59, 1f).setEase(LeanTweenType.easeInQuad).setDelay(0.1f);
+        LeanTween.moveY(targetGUILevel.rectTransform, 300 , 1f).setEase(LeanTweenType.easeInQuad).setDelay(2.1f);
 
 
-        LeanTween.moveY(targetGUIGoal.GetComponent<Text>().rectTransform,-300, .1f).setEase(LeanTweenType.easeInQuad);
-        LeanTween.moveY(targetGUIGoal.GetComponent<Text>().rectTransform,-30, 1f).setEase(LeanTweenType.easeInQuad).setDelay(0.1f);
-        LeanTween.moveY(targetGUIGoal.GetComponent<Text>().rectTransform, -300 , 1f).setEase(LeanTweenType.easeInQuad).setDelay(2.1f);
+        LeanTween.moveY(targetGUIGoal.rectTransform,-300, .1f).setEase(LeanTweenType.easeInQuad);
+        LeanTween.moveY(targetGUIGoal.rectTransform,-30, 1f).setEase(LeanTweenType.easeInQuad).setDelay(0.1f);
+        LeanTween.moveY(targetGUIGoal.rectTransform, -300 , 1f).setEase(LeanTweenType.easeInQuad).setDelay(2.1f);
 
         txtTargetGUILevel.text = _currentLevel.ToString();
         // Custom format groups by spaces, e.g. 1234567 shows as "1 234 567".
@@ -371,11 +371,11 @@ public class GameManager : MonoBehaviour
 
             txtScoreEnd.text =  "$ " + _currentDollar.ToString("### ##0");
 
-            LeanTween.moveY(txtEndGameStatus.GetComponent<Text>().rectTransform, 300 , .1f).setEase(LeanTweenType.easeInQuad);
-            LeanTween.moveY(txtEndGameStatus.GetComponent<Text>().rectTransform, 60 , 1f).setEase(LeanTweenType.easeInQuad).setDelay(.1f);
+            LeanTween.moveY(txtEndGameStatus.rectTransform, 300 , .1f).setEase(LeanTweenType.easeInQuad);
+            LeanTween.moveY(txtEndGameStatus.rectTransform, 60 , 1f).setEase(LeanTweenType.easeInQuad).setDelay(.1f);
 
-            LeanTween.moveY(txtScoreLabel.GetComponent<Text>().rectTransform, -300 , .1f).setEase(LeanTweenType.easeInQuad);
-            LeanTween.moveY(txtScoreLabel.GetComponent<Text>().rectTransform, -30 , 1f).setEase(LeanTweenType.easeInQuad).setDelay(.1f);
+            LeanTween.moveY(txtScoreLabel.rectTransform, -300 , .1f).setEase(LeanTweenType.easeInQuad);
+            LeanTween.moveY(txtScoreLabel.rectTransform, -30 , 1f).setEase(LeanTweenType.easeInQuad).setDelay(.1f);
         }
 
             
