@@ -384,16 +384,16 @@ public class GameManager : MonoBehaviour
         
     }
 
-    private void _showChallengeEnd(bool _isWinChallenge = false){
+    private void _showChallengeEnd(bool isWinChallenge = false){
         ChallengeGUIEnd.SetActive(true);
 
-        if (_isWinChallenge)
+        if (isWinChallenge)
         {
             // A won challenge unlocks the level after the current one; a higher level already open stays open.
             if (Config.getCurrentLevel() + 1 > Config.maxLevel)
                 Config.maxLevel = Config.getCurrentLevel() + 1;
         }
-        ChallengeGUIEnd.GetComponent<ChallengeEndPanel>().setResult(_isWinChallenge);
+        ChallengeGUIEnd.GetComponent<ChallengeEndPanel>().setResult(isWinChallenge);
         LeanTween.moveY(ChallengeGUIEnd.GetComponent<Image>().rectTransform, 200, .5f).setEase(LeanTweenType.easeSpring);
         LeanTween.moveY(ChallengeGUIEnd.GetComponent<Image>().rectTransform, 0, 1f).setEase(LeanTweenType.easeSpring).setDelay(.5f);
     }
@@ -440,14 +440,14 @@ public class GameManager : MonoBehaviour
 
         Config.addItemQuantityBomb(num);
         UpdateUIItemBomb();
-        _showBomIcon(num);
+        _showBombIcon(num);
         PlaySound.instance.playCatchedDiamond();
     }
 
     /// <summary>
     /// Any count other than 1 shows the second icon.
     /// </summary>
-    private void _showBomIcon(int num = 1){
+    private void _showBombIcon(int num = 1){
         if (num == 1) {
             bombIcon1.SetActive(true);
         } else {
@@ -560,9 +560,9 @@ public class GameManager : MonoBehaviour
     }
 
     private float _getNewScreenWidth() {
-        Vector3 vec3ButtomLeft = _getWorldVector3(0, 0);
+        Vector3 vec3BottomLeft = _getWorldVector3(0, 0);
         Vector3 vec3TopRight = _getWorldVector3(1, 1);
-        _newScreenWidth = vec3TopRight.x - vec3ButtomLeft.x;
+        _newScreenWidth = vec3TopRight.x - vec3BottomLeft.x;
         return _newScreenWidth;
     }
 
@@ -791,8 +791,8 @@ public class GameManager : MonoBehaviour
             //for Show done target next
             _isShowReachedEffect = true;
             PlaySound.instance.playCollectDiamond();
-            Vector3 vl = _getWorldVector3(0, 0);
-            EffectManager.instance.showFocusEffect(new Vector3(vl.x+1.7f, 4.2f, 0f));
+            Vector3 vec3BottomLeft = _getWorldVector3(0, 0);
+            EffectManager.instance.showFocusEffect(new Vector3(vec3BottomLeft.x+1.7f, 4.2f, 0f));
         }
     }
 

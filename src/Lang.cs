@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class Lang : MonoBehaviour {
 	private LangStore _langProvider;
-	private LangStore _langProvider2;
+	private LangStore _fallbackLangProvider;
 
 	/// <summary>
 	/// The first Lang to wake becomes the shared instance; any later one destroys its own
@@ -67,9 +67,9 @@ public class Lang : MonoBehaviour {
 	/// Maps Unity's system language name to a code. Unlisted languages get defaultLanguageCode.
 	/// </summary>
 	string _getLangCodeFromSystemLanguage(){
-		string slc = Application.systemLanguage.ToString();
+		string systemLanguage = Application.systemLanguage.ToString();
 		string ret = defaultLanguageCode;
-		switch (slc) {
+		switch (systemLanguage) {
 		case "English":
 			ret = "en";
 			break;
@@ -129,8 +129,8 @@ public class Lang : MonoBehaviour {
 		_langProvider.initLang ();
 		// A fresh English list is built on every call as the fallback for keys the chosen list
 		// lacks.
-		_langProvider2 = new LangEn ();
-		_langProvider2.initLang ();
+		_fallbackLangProvider = new LangEn ();
+		_fallbackLangProvider.initLang ();
 	}
 
 	/// <summary>
@@ -141,9 +141,9 @@ public class Lang : MonoBehaviour {
 		if(_langProvider.words.ContainsKey(key))
 		{
 			return _langProvider.words[key];
-		}else if(_langProvider2.words.ContainsKey(key))
+		}else if(_fallbackLangProvider.words.ContainsKey(key))
 		{
-			return _langProvider2.words[key];
+			return _fallbackLangProvider.words[key];
 		}
 		return "Unknown";
 	}

@@ -50,9 +50,9 @@ public class Mouse : Rod
     }
 
     private void flipFace() {
-        Vector3 vl = transform.localScale;
+        Vector3 scale = transform.localScale;
         // Mirroring x scale turns the sprite without rotating it.
-        vl.x *= -1;
-        transform.localScale = vl;
+        scale.x *= -1;
+        transform.localScale = scale;
     }
 }
